@@ -856,6 +856,7 @@ namespace TelteLix.TermBar
         private RadioButton rdStWeekly;
         private RadioButton rdStDaily;
         private RadioButton rdEdFree;
+        private RadioButton rdEdYearly;
         private RadioButton rdEdMonth;
         private RadioButton rdEdDays;
         private RadioButton rdEdTime;

@@ -494,9 +494,8 @@ namespace TelteLix.TermBar
 
             if (this.fontDialog1.ShowDialog() == DialogResult.OK)
             {
-                // Only a changed font triggers an update; a colour change alone with the same font
-                // is not taken.
-                if (!this.fontDialog1.Font.Equals(this.tempFont))
+                // A changed font or a changed colour triggers an update.
+                if (!this.fontDialog1.Font.Equals(this.tempFont) || this.fontDialog1.Color != this.tempFontColor)
                 {
                     this.tempFont = this.fontDialog1.Font;
                     this.tempFontColor = this.fontDialog1.Color;

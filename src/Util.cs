@@ -100,10 +100,10 @@ namespace TelteLix.TermBar {
 		public static object Load(Type type, string filePath) {
 			string fileName = filePath;
 			XmlSerializer sr = new XmlSerializer(type);
-			FileStream fs = new FileStream(fileName, FileMode.Open);
-			object ret = sr.Deserialize(fs);
-			fs.Close();
-			return ret;
+			// 読み込みに失敗してもファイルを閉じる(開いたままだと終了時の保存が失敗する)
+			using (FileStream fs = new FileStream(fileName, FileMode.Open)) {
+				return sr.Deserialize(fs);
+			}
 		}
 
 		/// <summary>
