@@ -1,5 +1,5 @@
 # Builds TermBar, the shell32 stand-in and the tests; runs the tests or the program under Mono.
-XUNIT = $(HOME)/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
+XUNIT = $(or $(NUGET_PACKAGES),$(HOME)/.nuget/packages)/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 SHELL32 = stubs/shell32/libshell32.so
 export LD_LIBRARY_PATH := $(CURDIR)/stubs/shell32:$(LD_LIBRARY_PATH)
 

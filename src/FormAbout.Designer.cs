@@ -81,7 +81,7 @@ namespace TelteLix.TermBar
             this.MinimizeBox = false;
             this.Name = "FormAbout";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "バージョン情報";
             this.ResumeLayout(false);
             this.PerformLayout();
