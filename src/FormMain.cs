@@ -28,7 +28,7 @@ namespace TelteLix.TermBar {
         private List<TermSetting> termSettingList = new List<TermSetting>();
 
         /// 締め切りバー、期限バー、残り時間バーなどの設定
-        private TermBarSetting appSetting;
+        private TermBarSetting appSetting = new TermBarSetting();
 
         /// クリックしたのが締め切りバーならTrue
         private Boolean clickOnOlBar;
@@ -256,7 +256,7 @@ namespace TelteLix.TermBar {
             // clickBarIndex is never TOOL_STRIP_TAG_DL here, because Delete is disabled for the
             // deadline bar.
             DialogResult dr = MessageBox.Show(
-                TelteLix.TermBar.Properties.Resources.MSG_DELETE + "\n" + this.termSettingList[this.clickBarIndex].Title,
+                string.Format(TelteLix.TermBar.Properties.Resources.MSG_DELETE, 1) + "\n" + this.termSettingList[this.clickBarIndex].Title,
                 "TermBar",
                 MessageBoxButtons.OKCancel,
                 MessageBoxIcon.Question);

@@ -97,6 +97,44 @@ namespace TelteLix.TermBar.Tests
         }
 
         [Fact]
+        public void StartWithBrokenFilesShowsBothMessagesThenGoesOnWithTheDefaults()
+        {
+            Ui.ClearSettings();
+            Directory.CreateDirectory(Path.GetDirectoryName(Util.SettingFilePath));
+            File.WriteAllText(Util.SettingFilePath, "<ArrayOfTermSetting><broken");
+            File.WriteAllText(Util.AppSettingFilePath, "<TermBarSetting><broken");
+
+            // each message stays open long enough for the bar's timer to tick under it
+            List<string> messages = new List<string>();
+            using (Timer answer = new Timer { Interval = 400 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f.Visible && !(f is FormMain))
+                        {
+                            messages.Add(Ui.Get<string>(f, "msgbox_text"));
+                            f.Close();
+                            return;
+                        }
+                    }
+                };
+                answer.Start();
+                this.form = new FormMain();
+            }
+            Assert.Equal(new[] { Resources.ERRMSG_IMPORT, Resources.ERRMSG_ATPPSETTING }, messages);
+
+            this.form.Show();
+            Ui.Pump();
+            Assert.Equal(new[] { new TermSetting().Title }, this.Bars.ConvertAll(t => t.Title));
+            Assert.Equal(new DeadlineSetting().Height, this.Dl.Height);
+            this.Menu("tsmExit");
+            Assert.Single((List<TermSetting>)Util.Load(typeof(List<TermSetting>)));
+            Assert.NotNull(Util.Load(typeof(TermBarSetting), Util.AppSettingFilePath));
+        }
+
+        [Fact]
         public void FinishedBarMakesTheTimerBlinkAndRunningBarsDoNot()
         {
             this.Start(Ui.Running("done", Hour + Hour, -Hour));
@@ -169,6 +207,26 @@ namespace TelteLix.TermBar.Tests
             }
             this.OpenMenuAt(5);
             Assert.False(this.Enabled("tsmAdd"));
+        }
+
+        [Fact]
+        public void DeleteAsksWithTheTitleAndRemovesTheClickedBarOnlyOnOk()
+        {
+            this.Start(OffDeadline("A"), OffDeadline("B"), OffDeadline("C"));
+            int height = this.form.Height;
+            this.OpenMenuAt(20);
+            string question = null;
+            Ui.Answer<Form>(() => this.Menu("tsmDelete"), m =>
+            {
+                question = Ui.Get<string>(m, "msgbox_text");
+                Ui.Get<Button[]>(m, "buttons")[1].PerformClick();
+            });
+            Assert.Equal(string.Format(Resources.MSG_DELETE, 1) + "\nB", question);
+            Assert.Equal(3, this.Bars.Count);
+
+            Ui.Answer<Form>(() => this.Menu("tsmDelete"), m => Ui.Get<Button[]>(m, "buttons")[0].PerformClick());
+            Assert.Equal(new[] { "A", "C" }, this.Bars.ConvertAll(t => t.Title));
+            Assert.Equal(height - 16, this.form.Height);
         }
 
         [Fact]
