@@ -106,23 +106,11 @@ namespace TelteLix.TermBar.Tests
 
             // each message stays open long enough for the bar's timer to tick under it
             List<string> messages = new List<string>();
-            using (Timer answer = new Timer { Interval = 400 })
+            Ui.Answer<Form>(() => this.form = new FormMain(), m =>
             {
-                answer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        if (f.Visible && !(f is FormMain))
-                        {
-                            messages.Add(Ui.Get<string>(f, "msgbox_text"));
-                            f.Close();
-                            return;
-                        }
-                    }
-                };
-                answer.Start();
-                this.form = new FormMain();
-            }
+                messages.Add(Ui.Get<string>(m, "msgbox_text"));
+                m.Close();
+            }, 400);
             Assert.Equal(new[] { Resources.ERRMSG_IMPORT, Resources.ERRMSG_ATPPSETTING }, messages);
 
             this.form.Show();

@@ -28,22 +28,25 @@ namespace TelteLix.TermBar.Tests
             return o.GetType().GetMethod(method, Any).Invoke(o, args);
         }
 
-        /// <summary>Runs open (which shows a modal T) and, once T is shown, answer(T) inside its loop.</summary>
-        public static void Answer<T>(Action open, Action<T> answer) where T : Form
+        /// <summary>
+        /// Runs open (which shows modal Ts) and, each time a new T has been shown for wait ms,
+        /// answer(T) inside its loop.
+        /// </summary>
+        public static void Answer<T>(Action open, Action<T> answer, int wait = 50) where T : Form
         {
-            List<Form> before = new List<Form>();
+            List<Form> seen = new List<Form>();
             foreach (Form f in Application.OpenForms)
             {
-                before.Add(f);
+                seen.Add(f);
             }
-            Timer timer = new Timer { Interval = 50 };
+            Timer timer = new Timer { Interval = wait };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f is T && f.Visible && !before.Contains(f))
+                    if (f is T && f.Visible && !seen.Contains(f))
                     {
-                        timer.Stop();
+                        seen.Add(f);
                         answer((T)f);
                         return;
                     }
