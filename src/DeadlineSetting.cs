@@ -262,6 +262,7 @@ namespace TelteLix.TermBar {
 					g.DrawLine(pen
 						, leftHeigh, (draweHeight + drawHeight) - lineLength
 						, leftHeigh, (draweHeight + drawHeight));
+					pen.Dispose();
 
 					TimeSpan t = TimeSpan.FromMinutes(i);
 					string s = Util.TimeSpanFormat(t, this.scaleSpan);
@@ -274,6 +275,7 @@ namespace TelteLix.TermBar {
 					using (Brush b = new SolidBrush(borderColor)) {
 						g.DrawString(s, f, b, leftHeigh - strSize.Width / 2, draweHeight);
 					}
+					f.Dispose();
 				}
 			}
 

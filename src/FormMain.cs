@@ -346,8 +346,9 @@ namespace TelteLix.TermBar {
         /// コンテキストメニュー「バージョン情報」を押したときの処理
         /// 
         private void tsmTelteLix_Click(object sender, EventArgs e) {
-            FormAbout aboutForm = new FormAbout();
-            aboutForm.ShowDialog(this);
+            using (FormAbout aboutForm = new FormAbout()) {
+                aboutForm.ShowDialog(this);
+            }
         }
         
         /// 
@@ -452,7 +453,6 @@ namespace TelteLix.TermBar {
         /// 
         private void picBar_Paint(Object sender, PaintEventArgs e) {
             this.DrawBars(e.Graphics);
-            e.Dispose();
         }
 
         /// 

@@ -540,6 +540,8 @@ namespace TelteLix.TermBar
             {
                 wkFileName = this.openFileDialog1.FileName;
 
+                // A file that fails to load or to show puts the working setting back on the screen.
+                TermSetting wkSetting = this.termSetting;
                 try
                 {
                     // An imported file replaces the working setting but not the Cancel snapshot,
@@ -549,6 +551,8 @@ namespace TelteLix.TermBar
                 }
                 catch (Exception)
                 {
+                    this.termSetting = wkSetting;
+                    this.setTermSetting();
                     MessageBox.Show(Resources.ERRMSG_IMPORT, "TermBar",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }

@@ -283,11 +283,11 @@ namespace TelteLix.TermBar
                         }
                         else
                         {
-                            // The start day is still ahead this month, so go back one month and
-                            // then shift to the start day. For example, on the 10th with start day
-                            // 25, this steps back one month and then adds 15 days, giving the 25th
-                            // of last month.
-                            retDate = Today.AddMonths(-1).AddDays(this.startDayOfMonth - DateTime.Today.Day).AddTicks(this.startTime.Ticks);
+                            // The start day is still ahead this month, so the period began on the
+                            // start day of last month. getNearDate places a start day that last
+                            // month lacks, e.g. the 31st on May 10 gives April 30 with Before.
+                            DateTime lastMonth = Today.AddMonths(-1);
+                            retDate = this.getNearDate(lastMonth.Year, lastMonth.Month, this.startDayOfMonth, this.startDayIgnore).AddTicks(this.startTime.Ticks);
                         }
 
                         break;
@@ -580,6 +580,7 @@ namespace TelteLix.TermBar
                     Pen p = new Pen(clr);
                     p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                     g.DrawLine(p, x, top + height - height2, x, top + height);
+                    p.Dispose();
                 }
 
             }

@@ -69,7 +69,7 @@ namespace TelteLix.TermBar {
 
 		/// <summary>
 		/// Overwrites the file whole (FileMode.Create truncates). If serialization throws, the
-		/// stream is not closed and the file may be left truncated.
+		/// stream is still closed, but the file may be left truncated.
 		/// </summary>
 		public static void Save(object hoge, string filePath) {
 			string fileName = filePath;
@@ -80,9 +80,9 @@ namespace TelteLix.TermBar {
 				Directory.CreateDirectory(Path.GetDirectoryName(filePath));
 			}
 
-			FileStream fs = new FileStream(fileName, FileMode.Create);
-			serializer.Serialize(fs, hoge);
-			fs.Close();
+			using (FileStream fs = new FileStream(fileName, FileMode.Create)) {
+				serializer.Serialize(fs, hoge);
+			}
 		}
 
 		public static object Load(Type type) {

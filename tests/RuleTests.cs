@@ -79,6 +79,13 @@ namespace TelteLix.TermBar.Tests
                 DateTime lastMonth = today.AddMonths(-1);
                 Assert.Equal(new DateTime(lastMonth.Year, lastMonth.Month, 28), monthly.FromDate);
             }
+            if (today.Day < 31)
+            {
+                // A start day that last month lacks falls on its last day, not into this month.
+                monthly.StartDayOfMonth = 31;
+                DateTime lastMonth = today.AddMonths(-1);
+                Assert.Equal(new DateTime(lastMonth.Year, lastMonth.Month, DateTime.DaysInMonth(lastMonth.Year, lastMonth.Month)), monthly.FromDate);
+            }
         }
 
         [Fact]
