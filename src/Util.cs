@@ -59,29 +59,28 @@ namespace TelteLix.TermBar {
 		public static string PreSettingFilePath { get { return preSettingFilePath; } }
 		public static string AppSettingFilePath { get { return appSettingFilePath; } }
 
-		public static void Save(object hoge) {
-			Save(hoge, settingFilePath);
+		public static void Save(object obj) {
+			Save(obj, settingFilePath);
 		}
 
-		public static void SavePreSetting(object hoge) {
-			Save(hoge, preSettingFilePath);
+		public static void SavePreSetting(object obj) {
+			Save(obj, preSettingFilePath);
 		}
 
 		/// <summary>
 		/// Overwrites the file whole (FileMode.Create truncates). If serialization throws, the
 		/// stream is still closed, but the file may be left truncated.
 		/// </summary>
-		public static void Save(object hoge, string filePath) {
-			string fileName = filePath;
-			XmlSerializer serializer = new XmlSerializer(hoge.GetType());
+		public static void Save(object obj, string filePath) {
+			XmlSerializer serializer = new XmlSerializer(obj.GetType());
 
 			// 格納場所がなかったら作成
 			if (!Directory.Exists(Path.GetDirectoryName(filePath))) {
 				Directory.CreateDirectory(Path.GetDirectoryName(filePath));
 			}
 
-			using (FileStream fs = new FileStream(fileName, FileMode.Create)) {
-				serializer.Serialize(fs, hoge);
+			using (FileStream fs = new FileStream(filePath, FileMode.Create)) {
+				serializer.Serialize(fs, obj);
 			}
 		}
 
@@ -98,10 +97,9 @@ namespace TelteLix.TermBar {
 		/// deserialized object and must cast it.
 		/// </summary>
 		public static object Load(Type type, string filePath) {
-			string fileName = filePath;
 			XmlSerializer sr = new XmlSerializer(type);
 			// 読み込みに失敗してもファイルを閉じる(開いたままだと終了時の保存が失敗する)
-			using (FileStream fs = new FileStream(fileName, FileMode.Open)) {
+			using (FileStream fs = new FileStream(filePath, FileMode.Open)) {
 				return sr.Deserialize(fs);
 			}
 		}
