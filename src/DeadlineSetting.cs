@@ -167,10 +167,10 @@ namespace TelteLix.TermBar {
 		/// <param name="g">描画対象のGraphics</param>
 		internal void DrawBar(Graphics g, Rectangle rect, List<TermSetting> termSettingList) {
 
-			int draweHeight = rect.Top;
+			int drawTop = rect.Top;
 			int drawLeft = rect.Left;
 			int drawHeight = rect.Height;
-			int drawWidht = rect.Width;
+			int drawWidth = rect.Width;
 
 			List<TermSetting> tempList = new List<TermSetting>(termSettingList);
 			// Span in minutes used for every position on the bar; all x coordinates are a fraction
@@ -178,10 +178,10 @@ namespace TelteLix.TermBar {
 			int drawSpan = getDrawSpan(tempList);
 
 			using (Brush b = new SolidBrush(backColor)) {
-				g.FillRectangle(b, new Rectangle(drawLeft, draweHeight, drawWidht, drawHeight)); // バーの背景
+				g.FillRectangle(b, new Rectangle(drawLeft, drawTop, drawWidth, drawHeight)); // バーの背景
 			}
 			using (Pen p = new Pen(borderColor)) {
-				g.DrawRectangle(p, new Rectangle(drawLeft, draweHeight, drawWidht - 1, drawHeight - 1)); // バーの枠線
+				g.DrawRectangle(p, new Rectangle(drawLeft, drawTop, drawWidth - 1, drawHeight - 1)); // バーの枠線
 			}
 
 			// 目盛り時刻描画
@@ -194,8 +194,8 @@ namespace TelteLix.TermBar {
 				Size scaleToTimeSize = TextRenderer.MeasureText(scaleToTime, this.font);
 
 				using (Brush brush = new SolidBrush(borderColor)) {
-					g.DrawString(scaleFromTime, this.font, brush, drawLeft, draweHeight + drawHeight / 2 - scaleFromTimeSize.Height / 2);
-					g.DrawString(scaleToTime, this.font, brush, (drawLeft + drawWidht) - scaleToTimeSize.Width, draweHeight + drawHeight / 2 - scaleFromTimeSize.Height / 2);
+					g.DrawString(scaleFromTime, this.font, brush, drawLeft, drawTop + drawHeight / 2 - scaleFromTimeSize.Height / 2);
+					g.DrawString(scaleToTime, this.font, brush, (drawLeft + drawWidth) - scaleToTimeSize.Width, drawTop + drawHeight / 2 - scaleFromTimeSize.Height / 2);
 				}
 			}
 
@@ -205,7 +205,7 @@ namespace TelteLix.TermBar {
 				int scaleTime = 0;
 				switch (this.scaleSpan) {
 					case BarScaleSpan.Y1:
-						scaleTime = 525600;
+						scaleTime = 60 * 24 * 365;
 						break;
 					case BarScaleSpan.D100:
 						scaleTime = 60 * 24 * 100;
@@ -252,16 +252,14 @@ namespace TelteLix.TermBar {
 
 					// x = left + width * i / span, e.g. width 600, span 60, i = 30 gives left +
 					// 300.
-					int leftHeigh = Convert.ToInt32(drawLeft + (drawWidht * ((double)i / (double)drawSpan)));
+					int scaleLeft = Convert.ToInt32(drawLeft + (drawWidth * ((double)i / (double)drawSpan)));
 					int lineLength = drawHeight / 3;
 
-					Color c = borderColor;
-
-					Pen pen = new Pen(c);
+					Pen pen = new Pen(borderColor);
 					pen.DashStyle = DashStyle.Dot;
 					g.DrawLine(pen
-						, leftHeigh, (draweHeight + drawHeight) - lineLength
-						, leftHeigh, (draweHeight + drawHeight));
+						, scaleLeft, (drawTop + drawHeight) - lineLength
+						, scaleLeft, (drawTop + drawHeight));
 					pen.Dispose();
 
 					TimeSpan t = TimeSpan.FromMinutes(i);
@@ -273,7 +271,7 @@ namespace TelteLix.TermBar {
 
 					// 塗りつぶすブラシを作成
 					using (Brush b = new SolidBrush(borderColor)) {
-						g.DrawString(s, f, b, leftHeigh - strSize.Width / 2, draweHeight);
+						g.DrawString(s, f, b, scaleLeft - strSize.Width / 2, drawTop);
 					}
 					f.Dispose();
 				}
@@ -297,7 +295,7 @@ namespace TelteLix.TermBar {
 					int textRight = 0;
 
 					// 開始時間からどこに書くか
-					int drawItemLeft = Convert.ToInt32(((float)remainTime / (float)(drawSpan * 60)) * drawWidht);
+					int drawItemLeft = Convert.ToInt32(((float)remainTime / (float)(drawSpan * 60)) * drawWidth);
 					// Overdue items have negative remaining time and are pinned to the left edge.
 					drawItemLeft = drawItemLeft < 0 ? 0 : drawItemLeft;
 
@@ -316,7 +314,7 @@ namespace TelteLix.TermBar {
 							((double)symbolHeight / (double)symbol.Height));
 
 						int symbolLeft = drawItemLeft;
-						int symbolTop = draweHeight + drawHeight / 2 - symbolHeight / 2;
+						int symbolTop = drawTop + drawHeight / 2 - symbolHeight / 2;
 
 						g.DrawImage(setting.SymbolImage, symbolLeft, symbolTop, symbolWidth, symbolHeight);
 
@@ -346,7 +344,7 @@ namespace TelteLix.TermBar {
 						Size strSize = TextRenderer.MeasureText(str, drawFont);
 
 						// 描画
-						g.DrawString(str, drawFont, brush, textRight, draweHeight + drawHeight / 2 - strSize.Height / 2);
+						g.DrawString(str, drawFont, brush, textRight, drawTop + drawHeight / 2 - strSize.Height / 2);
 					}
 				}
 			}
@@ -372,7 +370,7 @@ namespace TelteLix.TermBar {
 			tempList.Reverse();
 
 			int barHeight = size.Height;
-			int barWidht = size.Width;
+			int barWidth = size.Width;
 			int barSpan = getDrawSpan(tempList);
 
 			foreach (TermSetting setting in tempList) {
@@ -387,7 +385,7 @@ namespace TelteLix.TermBar {
 					}
 
 					// 残りの描画範囲から実際の描画位置を計算する
-					int drawItemLeft = Convert.ToInt32(((float)remainTime / (float)(barSpan * 60)) * barWidht);
+					int drawItemLeft = Convert.ToInt32(((float)remainTime / (float)(barSpan * 60)) * barWidth);
 					int drawWidth = 0;
 					drawItemLeft = drawItemLeft < 0 ? 0 : drawItemLeft;
 
