@@ -44,7 +44,7 @@ namespace TelteLix.TermBar
             this.startDayOfMonth = 1;
             this.startDayOfYear = "01/01";
             this.startDayByFree = DateTime.Now.Date;
-            this.startTime = new DateTime(1, 1, 1, 9, 0, 0).TimeOfDay;
+            this.startTime = new TimeSpan(9, 0, 0);
             this.startDayIgnore = eDayIgnore.Before;
 
             this.endTermType = eEndTermType.Minutes;
@@ -52,7 +52,7 @@ namespace TelteLix.TermBar
             this.endDays = 5;
             this.endDayOfYear = "12/31";
             this.endDayByFree = DateTime.Now.Date.AddDays(1);
-            this.endTime = new DateTime(1, 1, 1, 17, 0, 0).TimeOfDay;
+            this.endTime = new TimeSpan(17, 0, 0);
             this.endDayIgnore = eDayIgnore.Before;
 
             this.showBar = true;
@@ -234,7 +234,7 @@ namespace TelteLix.TermBar
                 DateTime retDate = DateTime.Now;
 
                 //本日
-                DateTime Today = DateTime.Today.Date;
+                DateTime Today = DateTime.Today;
 
                 //年
                 int setYear;
@@ -325,7 +325,7 @@ namespace TelteLix.TermBar
                 DateTime startDate = this.FromDate;
 
                 //本日
-                DateTime Today = DateTime.Today.Date;
+                DateTime Today = DateTime.Today;
 
                 //年
                 int setYear;
@@ -589,21 +589,21 @@ namespace TelteLix.TermBar
             //左右端の時間目盛り
             if (this.showTerm)
             {
-                string fromsStr = from.ToShortDateString() + " " + from.ToShortTimeString();
-                string tosStr = to.ToShortDateString() + " " + to.ToShortTimeString();
+                string fromStr = from.ToShortDateString() + " " + from.ToShortTimeString();
+                string toStr = to.ToShortDateString() + " " + to.ToShortTimeString();
 
                 Font font = this.font;
-                Size size = System.Windows.Forms.TextRenderer.MeasureText(fromsStr, font);
-                Size size2 = System.Windows.Forms.TextRenderer.MeasureText(tosStr, font);
+                Size size = System.Windows.Forms.TextRenderer.MeasureText(fromStr, font);
+                Size size2 = System.Windows.Forms.TextRenderer.MeasureText(toStr, font);
 
 
                 using (Brush brush = new SolidBrush(this.fontColor))
                 {
 
-                    g.DrawString(fromsStr, font, brush, left, top + (height / 2 - size.Height / 2));
+                    g.DrawString(fromStr, font, brush, left, top + (height / 2 - size.Height / 2));
                     // The end time is right-aligned to the bar's right edge. Both labels use the
                     // start label's height for vertical centring.
-                    g.DrawString(tosStr, font, brush, left + width - size2.Width, top + (height / 2 - size.Height / 2));
+                    g.DrawString(toStr, font, brush, left + width - size2.Width, top + (height / 2 - size.Height / 2));
                 }
             }
 
