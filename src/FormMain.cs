@@ -78,7 +78,7 @@ namespace TelteLix.TermBar {
                     appSetting = (TermBarSetting)Util.Load(typeof(TermBarSetting), Util.AppSettingFilePath);
                 }
                 catch (Exception) {
-                    MessageBox.Show(TelteLix.TermBar.Properties.Resources.ERRMSG_ATPPSETTING,
+                    MessageBox.Show(TelteLix.TermBar.Properties.Resources.ERRMSG_APPSETTING,
                         "TermBar", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     appSetting = new TermBarSetting();
                 }

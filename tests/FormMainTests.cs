@@ -111,7 +111,7 @@ namespace TelteLix.TermBar.Tests
                 messages.Add(Ui.Get<string>(m, "msgbox_text"));
                 m.Close();
             }, 400);
-            Assert.Equal(new[] { Resources.ERRMSG_IMPORT, Resources.ERRMSG_ATPPSETTING }, messages);
+            Assert.Equal(new[] { Resources.ERRMSG_IMPORT, Resources.ERRMSG_APPSETTING }, messages);
 
             this.form.Show();
             Ui.Pump();

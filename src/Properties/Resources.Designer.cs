@@ -69,9 +69,9 @@ namespace TelteLix.TermBar.Properties {
         /// <summary>
         ///   事前通知の設定に失敗しました に類似しているローカライズされた文字列を検索します。
         /// </summary>
-        internal static string ERRMSG_ATPPSETTING {
+        internal static string ERRMSG_APPSETTING {
             get {
-                return ResourceManager.GetString("ERRMSG_ATPPSETTING", resourceCulture);
+                return ResourceManager.GetString("ERRMSG_APPSETTING", resourceCulture);
             }
         }
         
