@@ -31,7 +31,7 @@ namespace TelteLix.TermBar {
         private TermBarSetting appSetting = new TermBarSetting();
 
         /// クリックしたのが締め切りバーならTrue
-        private Boolean clickOnOlBar;
+        private Boolean clickOnDlBar;
 
         /// クリックしたバーのインデックス
         private int clickBarIndex;
@@ -204,7 +204,7 @@ namespace TelteLix.TermBar {
                     TermSetting ts = formTermSetting.TermSetting;
 
                     // 締め切りバーをクリックした場合は、新規作成したTermを非表示にして追加する
-                    if (this.clickOnOlBar) {
+                    if (this.clickOnDlBar) {
                         ts.Visible = false;
                     }
 
@@ -381,12 +381,12 @@ namespace TelteLix.TermBar {
 
             // 締め切りバーがクリックされた場合
             if (this.clickBarIndex == TOOL_STRIP_TAG_DL) {
-                this.clickOnOlBar = true;
+                this.clickOnDlBar = true;
                 height = appSetting.DlSetting.Height;
 
                 Size sz = new Size(this.picBar.ClientSize.Width, height);
                 // A click on the deadline bar is redirected to the first term item found at that
-                // point, so menu actions then target that term; clickOnOlBar stays true so an
+                // point, so menu actions then target that term; clickOnDlBar stays true so an
                 // added term starts hidden.
                 List<TermSetting> itemList = appSetting.DlSetting.getItemAt(this.termSettingList, sz, e.Location);
                 if (itemList.Count != 0) {
@@ -395,7 +395,7 @@ namespace TelteLix.TermBar {
             }
             // 工程バーがクリックされた場合
             else {
-                this.clickOnOlBar = false;
+                this.clickOnDlBar = false;
             }
         }
 
@@ -554,8 +554,7 @@ namespace TelteLix.TermBar {
         /// 点滅輝度を0～255の間で20ずつ変化させる
         /// 
         private void timerBlink_Tick(object sender, EventArgs e) {
-            // The step reuses MAX_TASK, so the brightness moves by 20 per tick.
-            int valueBlink = MAX_TASK;
+            int valueBlink = 20;
 
             // Brightness bounces between 0 and 255. Going down from 15 gives -5, which clamps to 0
             // and reverses direction; going up from 240 gives 260, which clamps to 255 and
@@ -711,7 +710,7 @@ namespace TelteLix.TermBar {
                         sb.Append(ts.Title);
                         // The magnitude is formatted and the sign is added by hand, so an overdue
                         // term shows as "-" plus its time.
-                        TimeSpan ts1 = TimeSpan.FromSeconds(Math.Abs((double)ts.getRemaintime()));
+                        TimeSpan ts1 = TimeSpan.FromSeconds(Math.Abs(ts.getRemaintime()));
                         sb.Append("(");
                         if (ts.getRemaintime() < 0) {
                             sb.Append("-");
