@@ -69,7 +69,7 @@ namespace TelteLix.TermBar
             this.flgSetMethodRunning = true;
 
             this.txtTitle.Text = this.termSetting.Title;
-            this.udBarHeight.Value = (decimal)this.termSetting.BarHeight;
+            this.udBarHeight.Value = this.termSetting.BarHeight;
             this.tempFont = this.termSetting.Font;
             this.tempFontColor = this.termSetting.FontColor;
 
@@ -107,7 +107,7 @@ namespace TelteLix.TermBar
 
             this.dtpStFree.Value = this.termSetting.StartDayByFree;
 
-            this.udStHour.Value = (decimal)this.termSetting.StartTime.Hours;
+            this.udStHour.Value = this.termSetting.StartTime.Hours;
             this.udStMinute.Value = this.termSetting.StartTime.Minutes;
 
             switch (this.termSetting.StartDayIgnore)
@@ -151,7 +151,7 @@ namespace TelteLix.TermBar
 
             this.dtpEdFree.Value = this.termSetting.EndDayByFree;
 
-            this.udEdHour.Value = (decimal) this.termSetting.EndTime.Hours;
+            this.udEdHour.Value = this.termSetting.EndTime.Hours;
             this.udEdMinute.Value = this.termSetting.EndTime.Minutes;
 
             switch (this.termSetting.EndDayIgnore)
@@ -546,7 +546,7 @@ namespace TelteLix.TermBar
                 {
                     // An imported file replaces the working setting but not the Cancel snapshot,
                     // so Cancel still returns to the setting the dialog was opened with.
-                    this.termSetting = (TermSetting)Util.Load(this.TermSetting.GetType(), wkFileName);
+                    this.termSetting = (TermSetting)Util.Load(typeof(TermSetting), wkFileName);
                     this.setTermSetting();
                 }
                 catch (Exception)
@@ -584,7 +584,6 @@ namespace TelteLix.TermBar
                 TermSetting wk = new TermSetting();
                 this.updateTermSetting(wk);
                 Util.SavePreSetting(wk);
-                wk = null;
             }
         }
 
